@@ -1,0 +1,1 @@
+<%@ Application Inherits="MVCWizard.Web.Example.MvcApplication" %>
