@@ -41,7 +41,7 @@ namespace MVCWizard.Wizard
             {
                 foreach (PropertyInfo p in typeof(T).GetProperties())
                 {
-                    if (p.GetValue(model, null) != null)
+                    if (p.GetSetMethod() != null && p.GetValue(model, null) != null)
                         p.SetValue(wm.WizardModel, p.GetValue(model, null), null);
                 }
             }
