@@ -125,8 +125,7 @@ namespace MVCWizard.Web.Example.Controllers
 
             wm.AddStep(step3);
 
-            Employ data = new Employ();
-            wm.WizardModel = data;
+            wm.WizardModel = new Employ();
             //WizardModel is the MVCWizard T model.
 
             return wm;
